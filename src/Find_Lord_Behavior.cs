@@ -8,7 +8,6 @@ namespace FindLordMod
         public override void RegisterEvents()
         {
             CampaignEvents.OnSessionLaunchedEvent.AddNonSerializedListener(this, new Action<CampaignGameStarter>(OnSessionLaunched));
-            return;
         }
         public override void SyncData(IDataStore dataStore)
         {
@@ -18,7 +17,6 @@ namespace FindLordMod
             campaignGameStarter.AddPlayerLine("Find_Lord_P_0", "lord_talk_ask_something_2", "Find_Lord_D_0", "{=b0m2DxeG}Can you give me updated locations on the lords in the Kingdom?", new ConversationSentence.OnConditionDelegate(this.conversation_player_has_question_on_condition), new ConversationSentence.OnConsequenceDelegate(this.OnFindOptionClicked), 101, null, null);
 
             campaignGameStarter.AddDialogLine("Find_Lord_D_0", "Find_Lord_D_0", "lord_pretalk", "{=CX6JHwbB}I have updated the locations in your log.", null, null, 100, null);
-            return;
         }
         public bool conversation_player_has_question_on_condition()
         {
