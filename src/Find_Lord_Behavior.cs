@@ -1,4 +1,3 @@
-using System;
 using TaleWorlds.CampaignSystem;
 using Helpers;
 namespace FindLordMod
@@ -7,12 +6,12 @@ namespace FindLordMod
     {
         public override void RegisterEvents()
         {
-            CampaignEvents.OnSessionLaunchedEvent.AddNonSerializedListener(this, new Action<CampaignGameStarter>(OnSessionLaunched));
+            CampaignEvents.OnSessionLaunchedEvent.AddNonSerializedListener(this, OnSessionLaunched);
         }
         public override void SyncData(IDataStore dataStore)
         {
         }
-        public void OnSessionLaunched(TaleWorlds.CampaignSystem.CampaignGameStarter campaignGameStarter)
+        public void OnSessionLaunched(CampaignGameStarter campaignGameStarter)
         {
             campaignGameStarter.AddPlayerLine("Find_Lord_P_0", "lord_talk_ask_something_2", "Find_Lord_D_0", "{=b0m2DxeG}Can you give me updated locations on the lords in the Kingdom?", new ConversationSentence.OnConditionDelegate(this.conversation_player_has_question_on_condition), new ConversationSentence.OnConsequenceDelegate(this.OnFindOptionClicked), 101, null, null);
 
@@ -20,7 +19,7 @@ namespace FindLordMod
         }
         public bool conversation_player_has_question_on_condition()
         {
-            return (TaleWorlds.CampaignSystem.Hero.OneToOneConversationHero != null && !FactionManager.IsAtWarAgainstFaction(Hero.OneToOneConversationHero.MapFaction, TaleWorlds.CampaignSystem.Hero.MainHero.MapFaction) && !Hero.OneToOneConversationHero.IsWanderer);
+            return Hero.OneToOneConversationHero != null && !FactionManager.IsAtWarAgainstFaction(Hero.OneToOneConversationHero.MapFaction, Hero.MainHero.MapFaction) && !Hero.OneToOneConversationHero.IsWanderer;
         }
         public void OnFindOptionClicked()
         {
